@@ -83,11 +83,10 @@ namespace MeldeRo.Core.Entities
 
 
 
-            // ClaimEntityId 4 is the same claim entity given to user 4 above.
             UserClaim V_ope_claim = new UserClaim
             {
                 Id = 5,
-                ClaimEntityId = 4,
+                ClaimEntityId = 5,
                 UserId = 5          //DefaultUser_Ope
             };
 
