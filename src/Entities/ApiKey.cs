@@ -71,14 +71,15 @@ namespace MeldeRo.Core.Entities
                             }
                             );
 
-            // Seeds one Substation key per station, OP010 to OP050, with ids 1 to 5.
+            // Seeds one Substation key per station, OP010 to OP050, with ids 1 to 5. They start
+            // invalid: a station authenticates once its key has a token of its own and is valid.
             builder.HasData(new ApiKey
             {
                 Id = 1,
                 ApiKeyType = ApiKeyType.Substation,
                 ClientIdentifier = ClientIdDefines.OP010,
                 Token = "123456",
-                Valid = true,
+                Valid = false,
                 Description = string.Empty
             });
 
@@ -88,7 +89,7 @@ namespace MeldeRo.Core.Entities
                 ApiKeyType = ApiKeyType.Substation,
                 ClientIdentifier = ClientIdDefines.OP020,
                 Token = "123456",
-                Valid = true,
+                Valid = false,
                 Description = string.Empty
             });
 
@@ -98,7 +99,7 @@ namespace MeldeRo.Core.Entities
                 ApiKeyType = ApiKeyType.Substation,
                 ClientIdentifier = ClientIdDefines.OP030,
                 Token = "123456",
-                Valid = true,
+                Valid = false,
                 Description = string.Empty
             });
 
@@ -108,7 +109,7 @@ namespace MeldeRo.Core.Entities
                 ApiKeyType = ApiKeyType.Substation,
                 ClientIdentifier = ClientIdDefines.OP040,
                 Token = "123456",
-                Valid = true,
+                Valid = false,
                 Description = string.Empty
             });
 
@@ -118,7 +119,7 @@ namespace MeldeRo.Core.Entities
                 ApiKeyType = ApiKeyType.Substation,
                 ClientIdentifier = ClientIdDefines.OP050,
                 Token = "123456",
-                Valid = true,
+                Valid = false,
                 Description = string.Empty
             });
         }

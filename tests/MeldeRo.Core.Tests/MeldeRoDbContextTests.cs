@@ -44,6 +44,7 @@ namespace MeldeRo.Core.Tests
 
             Assert.Equal(new[] { "OP010", "OP020", "OP030", "OP040", "OP050" },
                 ctx.Set<ApiKey>().OrderBy(k => k.Id).Select(k => k.ClientIdentifier));
+            Assert.DoesNotContain(ctx.Set<ApiKey>(), k => k.Valid);
             Assert.Equal(1u, ctx.Set<CtrlVsn>().Single(v => v.ProductCode == ProductCodeDefines.PCODE_MAIN).Current);
         }
 
