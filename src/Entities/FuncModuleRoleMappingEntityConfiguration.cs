@@ -12,17 +12,17 @@ namespace MeldeRo.Core.Entities
 
             // Each seeded module (1 to 3) grants the same three roles. Mapping ids run 1 to 9,
             // three per module.
-            builder.HasData(new FuncModuleRoleMapping() { Id = 1, FuncModuleId = 1, RoleName = "V2_Admin" });
-            builder.HasData(new FuncModuleRoleMapping() { Id = 2, FuncModuleId = 1, RoleName = "V2_PE" });
-            builder.HasData(new FuncModuleRoleMapping() { Id = 3, FuncModuleId = 1, RoleName = "V2_ME" });
+            builder.HasData(new FuncModuleRoleMapping() { Id = 1, FuncModuleId = 1, RoleName = Defines.V2_Claim_Admin });
+            builder.HasData(new FuncModuleRoleMapping() { Id = 2, FuncModuleId = 1, RoleName = Defines.V2_Claim_PE });
+            builder.HasData(new FuncModuleRoleMapping() { Id = 3, FuncModuleId = 1, RoleName = Defines.V2_Claim_ME });
 
-            builder.HasData(new FuncModuleRoleMapping() { Id = 4, FuncModuleId = 2, RoleName = "V2_Admin" });
-            builder.HasData(new FuncModuleRoleMapping() { Id = 5, FuncModuleId = 2, RoleName = "V2_PE" });
-            builder.HasData(new FuncModuleRoleMapping() { Id = 6, FuncModuleId = 2, RoleName = "V2_ME" });
+            builder.HasData(new FuncModuleRoleMapping() { Id = 4, FuncModuleId = 2, RoleName = Defines.V2_Claim_Admin });
+            builder.HasData(new FuncModuleRoleMapping() { Id = 5, FuncModuleId = 2, RoleName = Defines.V2_Claim_PE });
+            builder.HasData(new FuncModuleRoleMapping() { Id = 6, FuncModuleId = 2, RoleName = Defines.V2_Claim_ME });
 
-            builder.HasData(new FuncModuleRoleMapping() { Id = 7, FuncModuleId = 3, RoleName = "V2_Admin" });
-            builder.HasData(new FuncModuleRoleMapping() { Id = 8, FuncModuleId = 3, RoleName = "V2_PE" });
-            builder.HasData(new FuncModuleRoleMapping() { Id = 9, FuncModuleId = 3, RoleName = "V2_ME" });
+            builder.HasData(new FuncModuleRoleMapping() { Id = 7, FuncModuleId = 3, RoleName = Defines.V2_Claim_Admin });
+            builder.HasData(new FuncModuleRoleMapping() { Id = 8, FuncModuleId = 3, RoleName = Defines.V2_Claim_PE });
+            builder.HasData(new FuncModuleRoleMapping() { Id = 9, FuncModuleId = 3, RoleName = Defines.V2_Claim_ME });
         }
     }
 }

@@ -24,13 +24,12 @@ namespace MeldeRo.Core.Entities
                         p => p == null ? null : FuncResource.ClaimsToString(p),
                         s => s == null ? null : FuncResource.StringToClaims(s));
 
-            // This is the standard ClaimTypes.Role URI, so these claims are the ones
-            // ClaimsPrincipal role checks read.
-            var claimAdmin = new Claim("http://schemas.microsoft.com/ws/2008/06/identity/claims/role", "V2_Admin");
-            var claimPE = new Claim("http://schemas.microsoft.com/ws/2008/06/identity/claims/role", "V2_PE");
-            var claimME = new Claim("http://schemas.microsoft.com/ws/2008/06/identity/claims/role", "V2_ME");
-            var claimOpnTec = new Claim("http://schemas.microsoft.com/ws/2008/06/identity/claims/role", "V2_OPN_Tec");
-            var claimOpnOpe = new Claim("http://schemas.microsoft.com/ws/2008/06/identity/claims/role", "V2_OPN_Ope");
+            // ClaimTypes.Role is the claim type that ClaimsPrincipal role checks read.
+            var claimAdmin = new Claim(ClaimTypes.Role, Defines.V2_Claim_Admin);
+            var claimPE = new Claim(ClaimTypes.Role, Defines.V2_Claim_PE);
+            var claimME = new Claim(ClaimTypes.Role, Defines.V2_Claim_ME);
+            var claimOpnTec = new Claim(ClaimTypes.Role, Defines.V2_Claim_Technician);
+            var claimOpnOpe = new Claim(ClaimTypes.Role, Defines.V2_Claim_Operator);
 
             // The root has an empty UniqueName and no ParentId, and every other seed hangs below
             // it.
@@ -39,7 +38,7 @@ namespace MeldeRo.Core.Entities
                 Id = 1,
                 UniqueName = "",
                 Description = "根资源",
-                AllowedClaims = new List<System.Security.Claims.Claim>() { claimOpnOpe, claimOpnTec, claimME, claimPE, claimAdmin },
+                AllowedClaims = new List<Claim>() { claimOpnOpe, claimOpnTec, claimME, claimPE, claimAdmin },
                 Configurable = false
             };
             builder.HasData(rootResource);
@@ -51,7 +50,7 @@ namespace MeldeRo.Core.Entities
                 Id = 2,
                 UniqueName = "用户管理",
                 Description = "",
-                AllowedClaims = new List<System.Security.Claims.Claim>() { claimOpnOpe, claimOpnTec, claimME, claimPE, claimAdmin },
+                AllowedClaims = new List<Claim>() { claimOpnOpe, claimOpnTec, claimME, claimPE, claimAdmin },
                 ParentId = rootResource.Id,
                 Configurable = false
             };
@@ -61,7 +60,7 @@ namespace MeldeRo.Core.Entities
                 Id = 3,
                 UniqueName = "用户登录",
                 Description = "",
-                AllowedClaims = new List<System.Security.Claims.Claim>() { claimOpnOpe, claimOpnTec, claimME, claimPE, claimAdmin },
+                AllowedClaims = new List<Claim>() { claimOpnOpe, claimOpnTec, claimME, claimPE, claimAdmin },
                 ParentId = usermanager.Id,
                 Configurable = false
             };
@@ -71,7 +70,7 @@ namespace MeldeRo.Core.Entities
                 Id = 4,
                 UniqueName = "用户注销",
                 Description = "",
-                AllowedClaims = new List<System.Security.Claims.Claim>() { claimOpnOpe, claimOpnTec, claimME, claimPE, claimAdmin },
+                AllowedClaims = new List<Claim>() { claimOpnOpe, claimOpnTec, claimME, claimPE, claimAdmin },
                 ParentId = usermanager.Id,
                 Configurable = false
             };
@@ -83,7 +82,7 @@ namespace MeldeRo.Core.Entities
                 Id = 5,
                 UniqueName = "用户维护",
                 Description = "",
-                AllowedClaims = new List<System.Security.Claims.Claim>() { claimME, claimPE, claimAdmin },
+                AllowedClaims = new List<Claim>() { claimME, claimPE, claimAdmin },
                 ParentId = usermanager.Id
             };
             builder.HasData(maintain);
@@ -92,7 +91,7 @@ namespace MeldeRo.Core.Entities
                 Id = 6,
                 UniqueName = "权限管理",
                 Description = "",
-                AllowedClaims = new List<System.Security.Claims.Claim>() { claimME, claimPE, claimAdmin },
+                AllowedClaims = new List<Claim>() { claimME, claimPE, claimAdmin },
                 ParentId = usermanager.Id
             };
             builder.HasData(permisonsetting);
@@ -102,7 +101,7 @@ namespace MeldeRo.Core.Entities
                 Id = 7,
                 UniqueName = "自动监控",
                 Description = "",
-                AllowedClaims = new List<System.Security.Claims.Claim>() { claimOpnOpe, claimOpnTec, claimME, claimPE, claimAdmin },
+                AllowedClaims = new List<Claim>() { claimOpnOpe, claimOpnTec, claimME, claimPE, claimAdmin },
                 ParentId = rootResource.Id
             };
             builder.HasData(autoMonitor);
@@ -111,7 +110,7 @@ namespace MeldeRo.Core.Entities
                 Id = 8,
                 UniqueName = "参数设置",
                 Description = "",
-                AllowedClaims = new List<System.Security.Claims.Claim>() { claimME, claimPE, claimAdmin },
+                AllowedClaims = new List<Claim>() { claimME, claimPE, claimAdmin },
                 ParentId = rootResource.Id
             };
             builder.HasData(dynCfg);
@@ -122,7 +121,7 @@ namespace MeldeRo.Core.Entities
                 Id = 9,
                 UniqueName = "模块管理",
                 Description = "",
-                AllowedClaims = new List<System.Security.Claims.Claim>() { claimPE, claimAdmin },
+                AllowedClaims = new List<Claim>() { claimPE, claimAdmin },
                 ParentId = rootResource.Id
             };
             builder.HasData(moduleSetting);

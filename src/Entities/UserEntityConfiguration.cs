@@ -17,7 +17,7 @@ namespace MeldeRo.Core.Entities
             {
                 Id = 1,
                 Code = "newbie",
-                Account = "DefaultUser_Admin",
+                Account = Defines.V2_UserAccount_Admin,
                 Name = "管理员",
                 Password = "Pyy+5zZhx5Gsn7OEk9pHQnOuJbq=",
                 Salt = "ec0d0a12-70ff-4d93-b3e6-307403c99978"
@@ -27,7 +27,7 @@ namespace MeldeRo.Core.Entities
             User pe = new User
             {
                 Id = 2,
-                Account = "DefaultUser_PE",
+                Account = Defines.V2_UserAccount_DefaultPE,
                 Name = "默认PE",
                 Password = "Pyy+5zZhx5Gsn7OEk9pHQnOuJbq=",
                 Salt = "ec0d0a12-70ff-4d93-b3e6-307403c99978"
@@ -37,7 +37,7 @@ namespace MeldeRo.Core.Entities
             User me = new User
             {
                 Id = 3,
-                Account = "DefaultUser_ME",
+                Account = Defines.V2_UserAccount_DefaultME,
                 Name = "默认ME",
                 Password = "Pyy+5zZhx5Gsn7OEk9pHQnOuJbq=",
                 Salt = "ec0d0a12-70ff-4d93-b3e6-307403c99978"
@@ -46,7 +46,7 @@ namespace MeldeRo.Core.Entities
             User v_tec = new User
             {
                 Id = 4,
-                Account = "DefaultUser_Tec",
+                Account = Defines.V2_UserAccount_Technician,
                 Name = "默认Tec",
                 Password = "Pyy+5zZhx5Gsn7OEk9pHQnOuJbq=",
                 Salt = "ec0d0a12-70ff-4d93-b3e6-307403c99978"
@@ -56,7 +56,7 @@ namespace MeldeRo.Core.Entities
             User v_ope = new User
             {
                 Id = 5,
-                Account = "DefaultUser_Ope",
+                Account = Defines.V2_UserAccount_Operator,
                 Name = "默认Ope",
                 Password = "Pyy+5zZhx5Gsn7OEk9pHQnOuJbq=",
                 Salt = "ec0d0a12-70ff-4d93-b3e6-307403c99978"
